@@ -313,8 +313,8 @@ namespace PlotDitigizer
                 phi_ = Math.Acos(b_ / Math.Sqrt((e_ * e_) + (b_ * b_))) - theta_;
 
                 // Only the scale changes here; the Asin and Acos above return radians.
-                theta_ = theta_ * 57.3248;
-                phi_ = phi_ * 57.3248;
+                theta_ = theta_ * 180 / Math.PI;
+                phi_ = phi_ * 180 / Math.PI;
 
                 calibrated_ = true;
                 Visible = false;

@@ -306,16 +306,15 @@ namespace PlotDitigizer
             // highestRow stays at the last index, and the test below finds that case.
             for (int i = highestRow; i >= 0; i--)
             {
-                // Rows cleared by a right click hold empty strings, not null, so they count as
-                // rows with data here.
-                if (dataGridView[0, i].Value != null || dataGridView[1, i].Value != null)
+                // Rows cleared by a right click hold empty strings, so they count as empty here.
+                if (!string.IsNullOrEmpty(dataGridView[0, i].Value as string) || !string.IsNullOrEmpty(dataGridView[1, i].Value as string))
                 {
                     highestRow = i;
                     break;
                 }
             }
             // Check to see if table is empty and ask user if they want to print the empty table.
-            if (highestRow == (dataGridView.RowCount - 1) && dataGridView[0, highestRow].Value == null && dataGridView[1, highestRow].Value == null)
+            if (highestRow == (dataGridView.RowCount - 1) && string.IsNullOrEmpty(dataGridView[0, highestRow].Value as string) && string.IsNullOrEmpty(dataGridView[1, highestRow].Value as string))
             {
                 if (MessageBox.Show("The data table is currently empty. Do you want to print an empty data table?", "Print Table?",
                     MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2) == DialogResult.No)
@@ -717,7 +716,7 @@ namespace PlotDitigizer
                     phiToolStripStatusLabel.Text = "f = ";
                     // The stored name is joined to the project's folder, so a project only opens
                     // when its image sits beside it.
-                    string imageFile = Path.GetDirectoryName(openProjectDialog.FileName) + "\\" + fout.ReadString();
+                    string imageFile = Path.Combine(Path.GetDirectoryName(openProjectDialog.FileName), fout.ReadString());
                     if (File.Exists(imageFile) == true) // Try to see if the image is in the same directory as the project file.
                     {
                         openImage(imageFile);
@@ -1332,9 +1331,9 @@ namespace PlotDitigizer
         {
             calibrateForm.TopMost = false;
             zoomWindow.TopMost = false;
-            if (File.Exists(Directory.GetCurrentDirectory() + "\\plot_digitizer_help.pdf"))
+            if (File.Exists(Path.Combine(Directory.GetCurrentDirectory(), "plot_digitizer_help.pdf")))
             {
-                Process.Start(Directory.GetCurrentDirectory() + "\\plot_digitizer_help.pdf");
+                Process.Start(Path.Combine(Directory.GetCurrentDirectory(), "plot_digitizer_help.pdf"));
                 return;
             }
             else
@@ -1347,9 +1346,9 @@ namespace PlotDitigizer
 
         private void howPlotDigitizerWorksToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (File.Exists(Directory.GetCurrentDirectory() + "\\how_plot_digitizer_works.pdf"))
+            if (File.Exists(Path.Combine(Directory.GetCurrentDirectory(), "how_plot_digitizer_works.pdf")))
             {
-                Process.Start(Directory.GetCurrentDirectory() + "\\how_plot_digitizer_works.pdf");
+                Process.Start(Path.Combine(Directory.GetCurrentDirectory(), "how_plot_digitizer_works.pdf"));
             }
             else
             {
