@@ -36,6 +36,7 @@ namespace PlotDitigizer
             }
 
             // Shadow grid holding a copy of the 3x4 cells so Cancel can restore them.
+            cancelCalibrateGrid.AllowUserToAddRows = false;
             cancelCalibrateGrid.RowCount = 3;
             cancelCalibrateGrid.ColumnCount = 4;
 

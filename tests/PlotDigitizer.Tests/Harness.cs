@@ -63,6 +63,17 @@ namespace PlotDigitizer.Tests
             };
         }
 
+        /// <summary>Picks a colour in a colour dialog and presses its OK button.</summary>
+        public static Action<Form> Color(Color color)
+        {
+            return form =>
+            {
+                object dialog = form.GetType().GetField("owner", Private).GetValue(form);
+                ((Panel)typeof(ColorDialog).GetField("selectedColorPanel", Private).GetValue(dialog)).BackColor = color;
+                ((Button)typeof(ColorDialog).GetField("okButton", Private).GetValue(dialog)).PerformClick();
+            };
+        }
+
         static ComboBox Control(object dialog, string name)
         {
             return (ComboBox)typeof(FileDialog).GetField(name, Private).GetValue(dialog);
@@ -94,6 +105,7 @@ namespace PlotDigitizer.Tests
         public CalibrateForm Calibration { get { return Get<CalibrateForm>("calibrateForm"); } }
         public ZoomForm Zoom { get { return Get<ZoomForm>("zoomWindow"); } }
         public Image Picture { get { return Get<PictureBox>("pictureBox").Image; } }
+        public Bitmap Magnified { get { return (Bitmap)((PictureBox)typeof(ZoomForm).GetField("zoomPictureBox_", Private).GetValue(Zoom)).Image; } }
 
         public string Status(string label)
         {
@@ -113,6 +125,7 @@ namespace PlotDigitizer.Tests
             return button == MouseButtons.None ? new List<string>() : Dialogs.Run(() => Invoke(box, "OnMouseDown", args), answers);
         }
 
+        /// <summary>Opens an image through File > Open Image; the answers go to the questions asked before the file dialog.</summary>
         public List<string> OpenImage(string path, params Action<Form>[] answers)
         {
             return Click("openImageToolStripMenuItem", answers.Concat(new[] { Dialogs.File(path) }).ToArray());
@@ -129,12 +142,13 @@ namespace PlotDigitizer.Tests
                 grid[2, i].Value = points[i][2].ToString("R");
                 grid[3, i].Value = points[i][3].ToString("R");
             }
-            return Dialogs.Run(() => Button(Calibration, "calibrateButton").PerformClick());
+            return Dialogs.Run(() => Press("calibrateButton"));
         }
 
-        public static Button Button(Form form, string name)
+        /// <summary>Presses a button of the Calibrate Form.</summary>
+        public void Press(string button)
         {
-            return (Button)form.GetType().GetField(name, Private).GetValue(form);
+            ((Button)typeof(CalibrateForm).GetField(button, Private).GetValue(Calibration)).PerformClick();
         }
 
         public static void Invoke(object target, string method, params object[] args)
