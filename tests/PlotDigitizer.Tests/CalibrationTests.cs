@@ -156,16 +156,16 @@ namespace PlotDigitizer.Tests
             {
                 app.OpenImage(App.DrawPlot());
                 var tooFew = new[] { Linear[0], Linear[1] };
-                Assert.Contains("Please select 1 more", Assert.Single(app.Calibrate(tooFew)));
+                Assert.Contains("Please select 1 more", Assert.Single(app.Calibrate(tooFew, Dialogs.Reply(DialogResult.OK))));
                 Assert.True(app.Calibration.Visible);
 
                 app.Press("clearGridButton");
                 var collinear = new[] { Linear[0], Linear[1], new double[] { 200, 250, 15, 0 } };
-                Assert.Contains("along the same line", Assert.Single(app.Calibrate(collinear)));
+                Assert.Contains("along the same line", Assert.Single(app.Calibrate(collinear, Dialogs.Reply(DialogResult.OK))));
 
                 app.Press("clearGridButton");
                 app.Click("logYToolStripMenuItem");
-                Assert.Contains("must be positive for a log-Y plot", Assert.Single(app.Calibrate(Linear)));
+                Assert.Contains("must be positive for a log-Y plot", Assert.Single(app.Calibrate(Linear, Dialogs.Reply(DialogResult.OK))));
                 Assert.False(app.Calibration.calibrated);
             }
         }

@@ -36,7 +36,10 @@ namespace PlotDigitizer.Tests
                     if (queue.Count > 0)
                         queue.Dequeue()(form);
                     else
+                    {
+                        messages.Add("unexpected dialog: " + form.Text);
                         form.DialogResult = DialogResult.Cancel;
+                    }
                 }
             };
             timer.Start();
@@ -132,7 +135,7 @@ namespace PlotDigitizer.Tests
         }
 
         /// <summary>Clicks three pixels in the Calibrate Form, types their data values and presses Calibrate.</summary>
-        public List<string> Calibrate(params double[][] points)
+        public List<string> Calibrate(double[][] points, params Action<Form>[] answers)
         {
             Click("calibratePlotToolStripMenuItem");
             var grid = Calibration.calibrateDataGridView;
@@ -142,7 +145,7 @@ namespace PlotDigitizer.Tests
                 grid[2, i].Value = points[i][2].ToString("R");
                 grid[3, i].Value = points[i][3].ToString("R");
             }
-            return Dialogs.Run(() => Press("calibrateButton"));
+            return Dialogs.Run(() => Press("calibrateButton"), answers);
         }
 
         /// <summary>Presses a button of the Calibrate Form.</summary>
@@ -161,9 +164,13 @@ namespace PlotDigitizer.Tests
 
         public void Dispose()
         {
-            Set("fileModified", false);
-            Form.Close();
-            Form.Dispose();
+            if (!Form.IsDisposed)
+            {
+                Set("fileModified", false);
+                Form.Close();
+            }
+            Zoom.Dispose();
+            Calibration.Dispose();
         }
 
         /// <summary>Draws a white plot image with black axes and saves it as a PNG in a new folder.</summary>
