@@ -59,10 +59,9 @@ namespace PlotDigitizer.Tests
         {
             return form =>
             {
-                object dialog = form.GetType().GetField("owner", Private).GetValue(form);
-                Control(dialog, "fileTypeComboBox").SelectedIndex = filterIndex - 1;
-                Control(dialog, "fileNameComboBox").Text = path;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(dialog)).PerformClick();
+                ((ComboBox)Field(Owner(form), "fileTypeComboBox")).SelectedIndex = filterIndex - 1;
+                ((ComboBox)Field(Owner(form), "fileNameComboBox")).Text = path;
+                ((Button)Field(Owner(form), "openSaveButton")).PerformClick();
             };
         }
 
@@ -71,15 +70,25 @@ namespace PlotDigitizer.Tests
         {
             return form =>
             {
-                object dialog = form.GetType().GetField("owner", Private).GetValue(form);
-                ((Panel)typeof(ColorDialog).GetField("selectedColorPanel", Private).GetValue(dialog)).BackColor = color;
-                ((Button)typeof(ColorDialog).GetField("okButton", Private).GetValue(dialog)).PerformClick();
+                ((Panel)Field(Owner(form), "selectedColorPanel")).BackColor = color;
+                ((Button)Field(Owner(form), "okButton")).PerformClick();
             };
         }
 
-        static ComboBox Control(object dialog, string name)
+        /// <summary>The common dialog (file, colour, page setup) that a dialog window belongs to.</summary>
+        public static object Owner(Form form)
         {
-            return (ComboBox)typeof(FileDialog).GetField(name, Private).GetValue(dialog);
+            return Field(form, "owner");
+        }
+
+        public static object Field(object target, string name)
+        {
+            for (Type type = target.GetType(); ; type = type.BaseType)
+            {
+                var field = type.GetField(name, Private | BindingFlags.DeclaredOnly);
+                if (field != null)
+                    return field.GetValue(target);
+            }
         }
     }
 
@@ -96,7 +105,7 @@ namespace PlotDigitizer.Tests
 
         public T Get<T>(string field)
         {
-            return (T)typeof(PlotDigitizerForm).GetField(field, Private).GetValue(Form);
+            return (T)Dialogs.Field(Form, field);
         }
 
         public void Set(string field, object value)
@@ -108,7 +117,7 @@ namespace PlotDigitizer.Tests
         public CalibrateForm Calibration { get { return Get<CalibrateForm>("calibrateForm"); } }
         public ZoomForm Zoom { get { return Get<ZoomForm>("zoomWindow"); } }
         public Image Picture { get { return Get<PictureBox>("pictureBox").Image; } }
-        public Bitmap Magnified { get { return (Bitmap)((PictureBox)typeof(ZoomForm).GetField("zoomPictureBox_", Private).GetValue(Zoom)).Image; } }
+        public Bitmap Magnified { get { return (Bitmap)((PictureBox)Dialogs.Field(Zoom, "zoomPictureBox_")).Image; } }
 
         public string Status(string label)
         {
@@ -151,7 +160,7 @@ namespace PlotDigitizer.Tests
         /// <summary>Presses a button of the Calibrate Form.</summary>
         public void Press(string button)
         {
-            ((Button)typeof(CalibrateForm).GetField(button, Private).GetValue(Calibration)).PerformClick();
+            ((Button)Dialogs.Field(Calibration, button)).PerformClick();
         }
 
         public static void Invoke(object target, string method, params object[] args)
