@@ -11,18 +11,21 @@ namespace PlotDigitizer.Tests
         static readonly string Program = Path.GetDirectoryName(new Uri(typeof(PlotDitigizer.AboutBox).Assembly.CodeBase).LocalPath);
 
         /// <summary>Runs a help item from the given working folder; returns its messages, or "started" where it reached Process.Start.</summary>
-        static string Help(string item, string folder)
+        static string Help(string item, string folder, params Action<Form>[] answers)
         {
             string before = Directory.GetCurrentDirectory();
             Directory.SetCurrentDirectory(folder);
             try
             {
                 using (var app = new App())
-                    return string.Join("\n", app.Click(item, Dialogs.Reply(DialogResult.OK)));
+                {
+                    var messages = app.Click(item, answers);
+                    return messages.Count == 0 ? "started" : string.Join("\n", messages);
+                }
             }
             catch (Win32Exception e) when (e.StackTrace.Contains("System.Diagnostics.Process.Start"))
             {
-                // Mono cannot shell-execute a document; on Windows the viewer opens here.
+                // Mono cannot shell-execute a document; on Windows the viewer opens instead.
                 return "started";
             }
             finally
@@ -39,7 +42,7 @@ namespace PlotDigitizer.Tests
             Assert.True(new FileInfo(Path.Combine(Program, file)).Length > 1000);
             Assert.Equal("started", Help(item, Program));
             string empty = Path.GetDirectoryName(App.DrawPlot());
-            Assert.Equal("Local help file '" + file + "' is missing.", Help(item, empty));
+            Assert.Equal("Local help file '" + file + "' is missing.", Help(item, empty, Dialogs.Reply(DialogResult.OK)));
         }
     }
 }
