@@ -8,16 +8,6 @@ namespace PlotDigitizer.Tests
 {
     public class CalibrationTests
     {
-        static readonly double[][] Linear = { new double[] { 50, 250, 0, 0 }, new double[] { 350, 250, 30, 0 }, new double[] { 50, 50, 0, 20 } };
-
-        static App Calibrated(double[][] points)
-        {
-            var app = new App();
-            app.OpenImage(App.DrawPlot());
-            Assert.Empty(app.Calibrate(points));
-            return app;
-        }
-
         static void AssertDataAt(App app, int x, int y, double dataX, double dataY)
         {
             app.Mouse(x, y);
@@ -55,7 +45,7 @@ namespace PlotDigitizer.Tests
         [Fact]
         public void OpenImageAsksWhetherToKeepTheCalibration()
         {
-            using (var app = Calibrated(Linear))
+            using (var app = App.Calibrated(App.Linear))
             {
                 app.Set("fileModified", false);
                 var messages = app.OpenImage(App.DrawPlot(), Dialogs.Reply(DialogResult.Yes));
@@ -95,7 +85,7 @@ namespace PlotDigitizer.Tests
                 // The calibration markers are drawn at the clicked pixels.
                 Assert.Equal(Color.Red.ToArgb(), ((Bitmap)app.Picture).GetPixel(50, 60).ToArgb());
             }
-            using (var app = Calibrated(Linear))
+            using (var app = App.Calibrated(App.Linear))
             {
                 Assert.True(app.Calibration.calibrated);
                 Assert.False(app.Calibration.Visible);
@@ -105,9 +95,9 @@ namespace PlotDigitizer.Tests
         [Fact]
         public void LinearCalibrationGivesBackTheDataValues()
         {
-            using (var app = Calibrated(Linear))
+            using (var app = App.Calibrated(App.Linear))
             {
-                foreach (var p in Linear)
+                foreach (var p in App.Linear)
                     AssertDataAt(app, (int)p[0], (int)p[1], p[2], p[3]);
                 AssertDataAt(app, 200, 150, 15, 10);
                 Assert.Equal("X Pixel: 200", app.Status("xPixel"));
@@ -141,7 +131,7 @@ namespace PlotDigitizer.Tests
                 return new double[] { x, y, dx * Math.Cos(t) + dy * Math.Sin(t), -dx * Math.Sin(t) + dy * Math.Cos(t) };
             };
             var points = new[] { point(200, 200), point(300, 150), point(150, 120) };
-            using (var app = Calibrated(points))
+            using (var app = App.Calibrated(points))
             {
                 AssertDataAt(app, 300, 150, points[1][2], points[1][3]);
                 Assert.Equal("q = 30.00", app.Status("theta"));
@@ -155,17 +145,17 @@ namespace PlotDigitizer.Tests
             using (var app = new App())
             {
                 app.OpenImage(App.DrawPlot());
-                var tooFew = new[] { Linear[0], Linear[1] };
+                var tooFew = new[] { App.Linear[0], App.Linear[1] };
                 Assert.Contains("Please select 1 more", Assert.Single(app.Calibrate(tooFew, Dialogs.Reply(DialogResult.OK))));
                 Assert.True(app.Calibration.Visible);
 
                 app.Press("clearGridButton");
-                var collinear = new[] { Linear[0], Linear[1], new double[] { 200, 250, 15, 0 } };
+                var collinear = new[] { App.Linear[0], App.Linear[1], new double[] { 200, 250, 15, 0 } };
                 Assert.Contains("along the same line", Assert.Single(app.Calibrate(collinear, Dialogs.Reply(DialogResult.OK))));
 
                 app.Press("clearGridButton");
                 app.Click("logYToolStripMenuItem");
-                Assert.Contains("must be positive for a log-Y plot", Assert.Single(app.Calibrate(Linear, Dialogs.Reply(DialogResult.OK))));
+                Assert.Contains("must be positive for a log-Y plot", Assert.Single(app.Calibrate(App.Linear, Dialogs.Reply(DialogResult.OK))));
                 Assert.False(app.Calibration.calibrated);
             }
         }
@@ -173,7 +163,7 @@ namespace PlotDigitizer.Tests
         [Fact]
         public void CancelRestoresTheGridAndClearEmptiesIt()
         {
-            using (var app = Calibrated(Linear))
+            using (var app = App.Calibrated(App.Linear))
             {
                 var grid = app.Calibration.calibrateDataGridView;
                 app.Click("calibratePlotToolStripMenuItem");
@@ -192,7 +182,7 @@ namespace PlotDigitizer.Tests
         [Fact]
         public void ClicksDigitizePointsAndRightClickRemovesTheLast()
         {
-            using (var app = Calibrated(Linear))
+            using (var app = App.Calibrated(App.Linear))
             {
                 app.Mouse(200, 150, MouseButtons.Left);
                 app.Mouse(100, 200, MouseButtons.Left);
@@ -224,7 +214,7 @@ namespace PlotDigitizer.Tests
         [Fact]
         public void ChangingPlotTypeOfCalibratedImageAsksFirst()
         {
-            using (var app = Calibrated(Linear))
+            using (var app = App.Calibrated(App.Linear))
             {
                 var messages = app.Click("logXToolStripMenuItem", Dialogs.Reply(DialogResult.No));
                 Assert.Contains("reset the current calibration", Assert.Single(messages));
@@ -271,7 +261,7 @@ namespace PlotDigitizer.Tests
         [Fact]
         public void MarkerOptionsHideShowAndRecolourMarkers()
         {
-            using (var app = Calibrated(Linear))
+            using (var app = App.Calibrated(App.Linear))
             {
                 app.Mouse(200, 150, MouseButtons.Left);
                 Func<int, int, int> pixel = (x, y) => ((Bitmap)app.Picture).GetPixel(x, y).ToArgb();

@@ -96,7 +96,18 @@ namespace PlotDigitizer.Tests
     sealed class App : IDisposable
     {
         const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+        /// <summary>Pixel X, pixel Y, data X, data Y of three points on DrawPlot's image: 10 pixels a unit.</summary>
+        public static readonly double[][] Linear = { new double[] { 50, 250, 0, 0 }, new double[] { 350, 250, 30, 0 }, new double[] { 50, 50, 0, 20 } };
         public readonly PlotDigitizerForm Form = new PlotDigitizerForm();
+
+        /// <summary>A new App with DrawPlot's image open and calibrated on the given points.</summary>
+        public static App Calibrated(double[][] points)
+        {
+            var app = new App();
+            app.OpenImage(DrawPlot());
+            Assert.Empty(app.Calibrate(points));
+            return app;
+        }
 
         public App()
         {

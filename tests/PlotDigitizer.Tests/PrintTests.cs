@@ -37,13 +37,9 @@ namespace PlotDigitizer.Tests
 
     public class PrintTests
     {
-        static readonly double[][] Linear = { new double[] { 50, 250, 0, 0 }, new double[] { 350, 250, 30, 0 }, new double[] { 50, 50, 0, 20 } };
-
         static App Digitized(int points)
         {
-            var app = new App();
-            app.OpenImage(App.DrawPlot());
-            Assert.Empty(app.Calibrate(Linear));
+            var app = App.Calibrated(App.Linear);
             for (int i = 0; i < points; i++)
                 app.Mouse(60 + i * 5, 200, MouseButtons.Left);
             return app;
