@@ -569,9 +569,10 @@ namespace PlotDitigizer
                 }
             }
             // Check to see if we already have a current calibration and if so ask if we want to use the calibration on the new image we open.
+            DialogResult useCurrentCalibration = DialogResult.None;
             if (calibrateForm.calibrated == true)
             {
-                DialogResult useCurrentCalibration = MessageBox.Show("Do you wish to use the current calibration on the image you are about to open?", "Use Current Calibration?",
+                useCurrentCalibration = MessageBox.Show("Do you wish to use the current calibration on the image you are about to open?", "Use Current Calibration?",
                      MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
                 if (useCurrentCalibration == DialogResult.Cancel)
                 {
@@ -579,17 +580,20 @@ namespace PlotDitigizer
                     zoomWindow.TopMost = true;
                     return;
                 }
-                else if (useCurrentCalibration == DialogResult.No)
+            }
+            // Open a new image
+            if (openImageFileDialog.ShowDialog() == DialogResult.OK)
+            {
+                // The answer above is carried out only once an image is chosen, so cancelling the
+                // file dialog keeps the calibration and the data points.
+                if (useCurrentCalibration == DialogResult.No)
                 {
                     calibrateForm.calibrationReset();
                     xDataToolStripStatusLabel.Text = "X data: ";
                     yDataToolStripStatusLabel.Text = "Y data: ";
                 }
-                resetDataGrid();
-            }
-            // Open a new image
-            if (openImageFileDialog.ShowDialog() == DialogResult.OK)
-            {
+                if (useCurrentCalibration != DialogResult.None)
+                    resetDataGrid();
                 // This resets a calibration that was never finished, leaving only a kept
                 // calibration in place.
                 if (calibrateForm.calibrated == false)

@@ -47,10 +47,17 @@ namespace PlotDigitizer.Tests
         {
             using (var app = App.Calibrated(App.Linear))
             {
+                app.Mouse(200, 150, MouseButtons.Left);
                 app.Set("fileModified", false);
+                // Whatever the answer, cancelling the file dialog keeps the calibration and the points.
+                foreach (var answer in new[] { DialogResult.Yes, DialogResult.No })
+                    app.Click("openImageToolStripMenuItem", Dialogs.Reply(answer), Dialogs.Reply(DialogResult.Cancel));
+                Assert.Equal("15", app.Table[0, 0].Value);
+                Assert.True(app.Calibration.calibrated);
                 var messages = app.OpenImage(App.DrawPlot(), Dialogs.Reply(DialogResult.Yes));
                 Assert.Contains("use the current calibration", Assert.Single(messages));
                 Assert.True(app.Calibration.calibrated);
+                Assert.Null(app.Table[0, 0].Value);
                 app.OpenImage(App.DrawPlot(), Dialogs.Reply(DialogResult.No));
                 Assert.False(app.Calibration.calibrated);
             }
