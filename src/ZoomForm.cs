@@ -113,9 +113,11 @@ namespace PlotDitigizer
             if (bm_ != null)
             {
                 // Rebuild the bitmap at the new box size so the destination rectangle and
-                // crosshairs cover the resized view.
-                bm_ = new Bitmap(zoomPictureBox_.Width, zoomPictureBox_.Height);
-                gr_ = Graphics.FromImage(bm_);
+                // crosshairs cover the resized view. The old one is released first.
+                gr_.Dispose();
+                zoomPictureBox_.Image = null;
+                bm_.Dispose();
+                initializeZoom();
             }
 
             // copyToZoom reads the image's size, so it needs an image to be set.
