@@ -613,12 +613,15 @@ namespace PlotDitigizer
         {
             try
             {
+                Image[] previousImages = { originalForm1Image, pictureBox.Image, zoomWindow.originalImage };
                 originalForm1Image = Image.FromFile(imageFile);
                 // Image.FromFile keeps the file open for as long as the image lives. The picture
                 // box and the magnifier get clones, and originalForm1Image stays unmarked as the
-                // base for drawMarkers.
+                // base for drawMarkers. The previous image and its clones are released.
                 pictureBox.Image = (Image)originalForm1Image.Clone();
                 zoomWindow.originalImage = (Image)originalForm1Image.Clone();
+                foreach (Image previousImage in previousImages)
+                    previousImage?.Dispose();
                 currentImageFileName = imageFile;
                 filenameToolStripStatusLabel.Text = imageFile;
                 fileModified = false;
@@ -1056,7 +1059,9 @@ namespace PlotDitigizer
         void drawMarkers()
         {
             // Markers are drawn on a clone of the untouched original image, so turning markers off
-            // or changing their colour leaves no earlier marks behind.
+            // or changing their colour leaves no earlier marks behind. The last call's copy is
+            // released as it is replaced.
+            originalForm1ImageCopy?.Dispose();
             originalForm1ImageCopy = (Image)originalForm1Image.Clone();
             grMarker = Graphics.FromImage(originalForm1ImageCopy);
             //Draw calibration markers on image
@@ -1096,10 +1101,14 @@ namespace PlotDitigizer
                         grMarker.DrawString((i + 1).ToString(), pointMarkerFont, pointMarkerBrush, (X - 20), (Y - 20));
                 }
             }
+            grMarker.Dispose();
             // The picture box and the magnifier each get their own clone, so later drawing on
-            // originalForm1ImageCopy does not reach them.
+            // originalForm1ImageCopy does not reach them. The images they replace are released.
+            Image[] replacedImages = { pictureBox.Image, zoomWindow.originalImage };
             pictureBox.Image = (Image)originalForm1ImageCopy.Clone();
             zoomWindow.originalImage = (Image)pictureBox.Image.Clone();
+            foreach (Image replacedImage in replacedImages)
+                replacedImage.Dispose();
             zoomWindow.copyToZoom();
         }
 
