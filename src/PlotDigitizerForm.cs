@@ -1347,7 +1347,6 @@ namespace PlotDitigizer
             if (File.Exists(Path.Combine(Directory.GetCurrentDirectory(), "plot_digitizer_help.pdf")))
             {
                 Process.Start(Path.Combine(Directory.GetCurrentDirectory(), "plot_digitizer_help.pdf"));
-                return;
             }
             else
             {
