@@ -464,7 +464,12 @@ namespace PlotDitigizer
         {
             calibrateForm.TopMost = false;
             zoomWindow.TopMost = false;
-            if (DialogResult.OK == imagePrintDialog.ShowDialog())
+            // With no image open there is nothing for imagePrintDocument_PrintPage to draw.
+            if (pictureBox.Image == null)
+            {
+                MessageBox.Show("No image is currently open; there's nothing to print.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else if (DialogResult.OK == imagePrintDialog.ShowDialog())
             {
                 imagePrintDocument.Print();
             }

@@ -138,6 +138,8 @@ namespace PlotDigitizer.Tests
             }
             using (var app = new App())
             {
+                var messages = app.Click("printImageToolStripMenuItem", Dialogs.Reply(DialogResult.OK));
+                Assert.StartsWith("No image is currently open", Assert.Single(messages));
                 app.OpenImage(file);
                 var document = app.Get<PrintDocument>("imagePrintDocument");
                 var portrait = PagePrinter.Print(document);
