@@ -718,19 +718,20 @@ namespace PlotDitigizer
                 // The reads below must match the write order in saveProject exactly.
                 using (BinaryReader fout = new BinaryReader(File.Open(openProjectDialog.FileName, FileMode.Open)))
                 {
-                    // The calibration, data grid and status bar are cleared before anything is
-                    // read, so no value from the previous project is left behind.
-                    calibrateForm.calibrationReset();
-                    resetDataGrid();
-                    xDataToolStripStatusLabel.Text = "X data: ";
-                    yDataToolStripStatusLabel.Text = "Y data: ";
-                    thetaToolStripStatusLabel.Text = "q = ";
-                    phiToolStripStatusLabel.Text = "f = ";
                     // The stored name is joined to the project's folder, so a project only opens
                     // when its image sits beside it.
                     string imageFile = Path.Combine(Path.GetDirectoryName(openProjectDialog.FileName), fout.ReadString());
                     if (File.Exists(imageFile) == true) // Try to see if the image is in the same directory as the project file.
                     {
+                        // The calibration, data grid and status bar are cleared once the image is
+                        // found and before the rest is read, so no value from the previous project
+                        // is left behind, and a project that cannot open leaves the current one.
+                        calibrateForm.calibrationReset();
+                        resetDataGrid();
+                        xDataToolStripStatusLabel.Text = "X data: ";
+                        yDataToolStripStatusLabel.Text = "Y data: ";
+                        thetaToolStripStatusLabel.Text = "q = ";
+                        phiToolStripStatusLabel.Text = "f = ";
                         openImage(imageFile);
                         currentProjectFileName = openProjectDialog.FileName;
                     }

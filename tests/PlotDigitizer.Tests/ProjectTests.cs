@@ -95,11 +95,14 @@ namespace PlotDigitizer.Tests
                 app.Click("saveProjectAsToolStripMenuItem", Dialogs.File(project));
             }
             File.Move(Path.Combine(Path.GetDirectoryName(project), "plot.png"), Path.Combine(Path.GetDirectoryName(project), "moved.png"));
-            using (var app = new App())
+            using (var app = Digitized())
             {
+                app.Set("fileModified", false);
                 var messages = app.Click("openProjectToolStripMenuItem", Dialogs.File(project), Dialogs.Reply(DialogResult.OK));
                 Assert.StartsWith("The image file 'plot.png' associated with this project cannot be found", Assert.Single(messages));
-                Assert.Null(app.Picture);
+                // The project that is open stays as it was.
+                Assert.Equal("10", app.Table[0, 0].Value);
+                Assert.True(app.Calibration.calibrated);
             }
         }
 
