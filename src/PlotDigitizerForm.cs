@@ -890,8 +890,8 @@ namespace PlotDitigizer
         {
             calibrateForm.TopMost = false;
             zoomWindow.TopMost = false;
-            // Choosing Yes saves through the same path as the Save button. Only Cancel stops the
-            // form from closing.
+            // Choosing Yes saves through the same path as the Save button. Cancel, or a Yes whose
+            // save did not happen, stops the form from closing.
             if (fileModified == true)
             {
                 DialogResult userResponse = MessageBox.Show("Do you want to save this project before closing Plot Digitizer?", "Save changes?", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
@@ -900,7 +900,7 @@ namespace PlotDitigizer
                     saveProjectToolStripButton.PerformClick();
                 }
                 // Stop closing 
-                else if (userResponse == DialogResult.Cancel)
+                if (userResponse == DialogResult.Cancel || (userResponse == DialogResult.Yes && fileModified == true))
                 {
                     e.Cancel = true;
                     calibrateForm.TopMost = true;

@@ -176,6 +176,9 @@ namespace PlotDigitizer.Tests
                 Assert.Equal("Do you want to save this project before closing Plot Digitizer?", Assert.Single(messages));
                 Assert.True(app.Form.Visible);
 
+                Dialogs.Run(app.Form.Close, Dialogs.Reply(DialogResult.Yes), Dialogs.Reply(DialogResult.Cancel));
+                Assert.True(app.Form.Visible);
+
                 string project = Beside(app, "closing.pdp");
                 Dialogs.Run(app.Form.Close, Dialogs.Reply(DialogResult.Yes), Dialogs.File(project));
                 Assert.True(File.Exists(project));
