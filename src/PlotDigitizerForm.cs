@@ -1257,8 +1257,11 @@ namespace PlotDitigizer
                 xPixelToolStripStatusLabel.Text = "X Pixel: " + e.X.ToString();
                 yPixelToolStripStatusLabel.Text = "Y Pixel: " + e.Y.ToString();
                 // The magnifier gets a fresh clone on every move, so it always shows the current
-                // markers. It owns that copy, separate from the displayed image.
+                // markers. It owns that copy, separate from the displayed image, and the copy it
+                // replaces is released.
+                Image replacedImage = zoomWindow.originalImage;
                 zoomWindow.originalImage = (Image)pictureBox.Image.Clone();
+                replacedImage.Dispose();
                 zoomWindow.copyToZoom();
             }
         }
