@@ -618,7 +618,7 @@ namespace PlotDitigizer
         {
             try
             {
-                Image[] previousImages = { originalForm1Image, pictureBox.Image, zoomWindow.originalImage };
+                Image[] previousImages = { originalForm1Image, pictureBox.Image };
                 originalForm1Image = Image.FromFile(imageFile);
                 // Image.FromFile keeps the file open for as long as the image lives. The picture
                 // box and the magnifier get clones, and originalForm1Image stays unmarked as the
@@ -1110,11 +1110,10 @@ namespace PlotDitigizer
             grMarker.Dispose();
             // The picture box and the magnifier each get their own clone, so later drawing on
             // originalForm1ImageCopy does not reach them. The images they replace are released.
-            Image[] replacedImages = { pictureBox.Image, zoomWindow.originalImage };
+            Image replacedImage = pictureBox.Image;
             pictureBox.Image = (Image)originalForm1ImageCopy.Clone();
             zoomWindow.originalImage = (Image)pictureBox.Image.Clone();
-            foreach (Image replacedImage in replacedImages)
-                replacedImage.Dispose();
+            replacedImage.Dispose();
             zoomWindow.copyToZoom();
         }
 
@@ -1257,11 +1256,9 @@ namespace PlotDitigizer
                 xPixelToolStripStatusLabel.Text = "X Pixel: " + e.X.ToString();
                 yPixelToolStripStatusLabel.Text = "Y Pixel: " + e.Y.ToString();
                 // The magnifier gets a fresh clone on every move, so it always shows the current
-                // markers. It owns that copy, separate from the displayed image, and the copy it
-                // replaces is released.
-                Image replacedImage = zoomWindow.originalImage;
+                // markers. It owns that copy, separate from the displayed image, and releases the
+                // copy it replaces.
                 zoomWindow.originalImage = (Image)pictureBox.Image.Clone();
-                replacedImage.Dispose();
                 zoomWindow.copyToZoom();
             }
         }

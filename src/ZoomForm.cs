@@ -31,10 +31,11 @@ namespace PlotDitigizer
         {
             set { magnification_ = value; }
         }
+        // The magnifier owns the image it is given and releases the one it replaces.
         public Image originalImage
         {
             get { return originalImage_; }
-            set { originalImage_ = value; }
+            set { originalImage_?.Dispose(); originalImage_ = value; }
         }
         public int originalMouseX
         {
