@@ -716,11 +716,11 @@ namespace PlotDitigizer
             if (openProjectDialog.ShowDialog() == DialogResult.OK)
             {
                 // The reads below must match the write order in saveProject exactly.
-                using (BinaryReader fout = new BinaryReader(File.Open(openProjectDialog.FileName, FileMode.Open)))
+                using (BinaryReader fin = new BinaryReader(File.Open(openProjectDialog.FileName, FileMode.Open)))
                 {
                     // The stored name is joined to the project's folder, so a project only opens
                     // when its image sits beside it.
-                    string imageFile = Path.Combine(Path.GetDirectoryName(openProjectDialog.FileName), fout.ReadString());
+                    string imageFile = Path.Combine(Path.GetDirectoryName(openProjectDialog.FileName), fin.ReadString());
                     if (File.Exists(imageFile) == true) // Try to see if the image is in the same directory as the project file.
                     {
                         // The calibration, data grid and status bar are cleared once the image is
@@ -744,52 +744,52 @@ namespace PlotDitigizer
                         zoomWindow.TopMost = true;
                         return;
                     }
-                    calibrateForm.calibrated = fout.ReadBoolean();
-                    calibrateForm.CalClicks = fout.ReadInt32();
+                    calibrateForm.calibrated = fin.ReadBoolean();
+                    calibrateForm.CalClicks = fin.ReadInt32();
                     for (int i = 0; i < calibrateForm.calibrateDataGridView.RowCount; i++)
                     {
                         for (int j = 0; j < calibrateForm.calibrateDataGridView.ColumnCount; j++)
                         {
-                            if (fout.ReadBoolean() == true)
+                            if (fin.ReadBoolean() == true)
                             {
-                                calibrateForm.calibrateDataGridView.Rows[i].Cells[j].Value = fout.ReadString();
+                                calibrateForm.calibrateDataGridView.Rows[i].Cells[j].Value = fin.ReadString();
                             }
                             else
                             {
                                 // This skips the second placeholder boolean that saveProject
                                 // writes for an empty cell.
-                                fout.ReadBoolean();
+                                fin.ReadBoolean();
                             }
                         }
                     }
-                    clickNo_ = fout.ReadInt32();
-                    int clickCount = fout.ReadInt32();
+                    clickNo_ = fin.ReadInt32();
+                    int clickCount = fin.ReadInt32();
                     for (int k = 0; k < clickCount; k++)
                     {
-                        mouseClicks[0].Add(fout.ReadInt32());
-                        mouseClicks[1].Add(fout.ReadInt32());
+                        mouseClicks[0].Add(fin.ReadInt32());
+                        mouseClicks[1].Add(fin.ReadInt32());
                     }
                     // Setting RowCount here resizes the grid to the saved size before the cells
                     // are filled.
-                    dataGridView.RowCount = fout.ReadInt32();
+                    dataGridView.RowCount = fin.ReadInt32();
                     for (int i = 0; i < dataGridView.RowCount; i++)
                     {
                         for (int j = 0; j < dataGridView.ColumnCount; j++)
                         {
-                            if (fout.ReadBoolean() == true)
+                            if (fin.ReadBoolean() == true)
                             {
-                                dataGridView.Rows[i].Cells[j].Value = fout.ReadString();
+                                dataGridView.Rows[i].Cells[j].Value = fin.ReadString();
                             }
                             else
                             {
-                                fout.ReadBoolean();
+                                fin.ReadBoolean();
                             }
                         }
                     }
-                    linearToolStripMenuItem.Checked = fout.ReadBoolean();
-                    logXToolStripMenuItem.Checked = fout.ReadBoolean();
-                    logYToolStripMenuItem.Checked = fout.ReadBoolean();
-                    logXandLogYToolStripMenuItem.Checked = fout.ReadBoolean();
+                    linearToolStripMenuItem.Checked = fin.ReadBoolean();
+                    logXToolStripMenuItem.Checked = fin.ReadBoolean();
+                    logYToolStripMenuItem.Checked = fin.ReadBoolean();
+                    logXandLogYToolStripMenuItem.Checked = fin.ReadBoolean();
                     // The click handler is replayed to copy the restored plot type into
                     // calibrateForm.logX and logY. The clicked item is already checked, so the
                     // reset-calibration prompt does not appear.
@@ -809,9 +809,9 @@ namespace PlotDitigizer
                     {
                         logXandLogYToolStripMenuItem.PerformClick();
                     }
-                    mag2xToolStripMenuItem.Checked = fout.ReadBoolean();
-                    mag4xToolStripMenuItem.Checked = fout.ReadBoolean();
-                    mag8xToolStripMenuItem.Checked = fout.ReadBoolean();
+                    mag2xToolStripMenuItem.Checked = fin.ReadBoolean();
+                    mag4xToolStripMenuItem.Checked = fin.ReadBoolean();
+                    mag8xToolStripMenuItem.Checked = fin.ReadBoolean();
                     // Replaying the click sets the magnification field and passes it to the
                     // magnifier. It also marks the file as modified, and that is cleared again at
                     // the end of loading.
@@ -827,19 +827,18 @@ namespace PlotDitigizer
                     {
                         mag8xToolStripMenuItem.PerformClick();
                     }
-                    showCalibrationMarkersToolStripMenuItem.Checked = fout.ReadBoolean();
-                    showPointMarkersToolStripMenuItem.Checked = fout.ReadBoolean();
+                    showCalibrationMarkersToolStripMenuItem.Checked = fin.ReadBoolean();
+                    showPointMarkersToolStripMenuItem.Checked = fin.ReadBoolean();
                     showCalibrationMarkers = showCalibrationMarkersToolStripMenuItem.Checked;
                     showPointMarkers = showPointMarkersToolStripMenuItem.Checked;
-                    Color CustomColor = new Color();
-                    CustomColor = Color.FromArgb(fout.ReadInt32());
+                    Color CustomColor = Color.FromArgb(fin.ReadInt32());
                     calibrateMarkerPen.Color = CustomColor;
                     calibrateBrush.Color = CustomColor;
-                    CustomColor = Color.FromArgb(fout.ReadInt32());
+                    CustomColor = Color.FromArgb(fin.ReadInt32());
                     pointMarkerPen.Color = CustomColor;
                     pointMarkerBrush.Color = CustomColor;
-                    zoomWindow.crossHairColor = Color.FromArgb(fout.ReadInt32());
-                    int crossWidth = fout.ReadInt32();
+                    zoomWindow.crossHairColor = Color.FromArgb(fin.ReadInt32());
+                    int crossWidth = fin.ReadInt32();
                     // Widths other than 1 to 5 fall back to 1. These items are not CheckOnClick,
                     // so the click handler is what updates their check marks.
                     switch (crossWidth)
@@ -863,12 +862,12 @@ namespace PlotDitigizer
                             penWidth1ToolStripMenuItem.PerformClick();
                             break;
                     }
-                    dataGridView.Columns[0].HeaderText = fout.ReadString(); 
-                    dataGridView.Columns[1].HeaderText = fout.ReadString();
+                    dataGridView.Columns[0].HeaderText = fin.ReadString(); 
+                    dataGridView.Columns[1].HeaderText = fin.ReadString();
                     // drawMarkers needs originalForm1Image, which exists only because openImage
                     // has already run above.
                     drawMarkers();
-                    fout.Close();
+                    fin.Close();
                 }
                 // calibrate runs only when the loaded flag says the image was calibrated, and only
                 // after the calibration grid has been filled.
