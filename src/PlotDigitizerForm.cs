@@ -346,7 +346,7 @@ namespace PlotDitigizer
             tableLayoutRectangle.Y = e.MarginBounds.Top;
             tableLayoutRectangle.Width = dataGridView.Width;
             // The title band is twice the column header height and shows only the image file name.
-            tableLayoutRectangle.Height = (int)(2 * dataGridView.ColumnHeadersHeight);
+            tableLayoutRectangle.Height = 2 * dataGridView.ColumnHeadersHeight;
             e.Graphics.DrawString(Path.GetFileName(currentImageFileName), dataGridView.Font, Brushes.Black, tableLayoutRectangle, tableHeaderStrFormat);
 
             // Column headers start after a gap the width of the row header column, to line up with
@@ -358,7 +358,7 @@ namespace PlotDitigizer
             // Print column headers
             for (int j = 0; j < dataGridView.ColumnCount; j++)
             {
-                tableLayoutRectangle.Width = (float)dataGridView.Columns[j].Width;
+                tableLayoutRectangle.Width = dataGridView.Columns[j].Width;
 
                 // Print background
                 e.Graphics.FillRectangle(tableHeaderBrush, tableLayoutRectangle.X, tableLayoutRectangle.Y, tableLayoutRectangle.Width, tableLayoutRectangle.Height);
@@ -389,8 +389,8 @@ namespace PlotDitigizer
                 for (int j = 0; j < dataGridView.ColumnCount; j++)
                 {
                     // Define the rows and columns for the table
-                    tableLayoutRectangle.Width = (float)dataGridView.Columns[j].Width;
-                    tableLayoutRectangle.Height = (float)dataGridView.Rows[i].Height;
+                    tableLayoutRectangle.Width = dataGridView.Columns[j].Width;
+                    tableLayoutRectangle.Height = dataGridView.Rows[i].Height;
                     e.Graphics.DrawRectangle(Pens.Black, tableLayoutRectangle.X, tableLayoutRectangle.Y, tableLayoutRectangle.Width, tableLayoutRectangle.Height);
                     if (dataGridView.Rows[i].Cells[j].Value != null)
                     {
@@ -444,7 +444,7 @@ namespace PlotDitigizer
                     // The image keeps its aspect ratio. For example, a 1200×800 image on a
                     // 650-wide margin area gives a scale of about 0.542 and prints at 650×433.
                     // Portrait mode limits only the width and landscape mode only the height.
-                    float scale = (float)PPwidth / (float)pictureBox.Image.Width;
+                    float scale = (float)PPwidth / pictureBox.Image.Width;
                     PPheight = (int)(pictureBox.Image.Height * scale);
                 }
             }
@@ -453,7 +453,7 @@ namespace PlotDitigizer
                 if (PPheight > e.MarginBounds.Height)
                 {
                     PPheight = e.MarginBounds.Height;
-                    float scale = (float)PPheight / (float)pictureBox.Image.Height;
+                    float scale = (float)PPheight / pictureBox.Image.Height;
                     PPwidth = (int)(pictureBox.Image.Width * scale);
                 }
             }

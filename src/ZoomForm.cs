@@ -78,8 +78,8 @@ namespace PlotDitigizer
                 // Half the box size in source pixels. Example: a 282-pixel-wide box at
                 // magnification 4 gives 35.25, truncated to 35, so a 70-pixel-wide source strip is
                 // stretched over 282 pixels.
-                XZoomFactor_ = (zoomPictureBox_.Width / 2f) / (float)magnification_;
-                YZoomFactor_ = (zoomPictureBox_.Height / 2f) / (float)magnification_;
+                XZoomFactor_ = (zoomPictureBox_.Width / 2f) / magnification_;
+                YZoomFactor_ = (zoomPictureBox_.Height / 2f) / magnification_;
 
                 // The source rectangle is centred on the mouse position, with the truncated
                 // half-sizes used so both halves are equal.
