@@ -17,8 +17,8 @@ namespace PlotDitigizer
         int magnification;
         int defaultRowHeight;
         int clickNo_;
-        Image originalForm1Image;
-        Image originalForm1ImageCopy;
+        Image originalImage;
+        Image originalImageCopy;
         double N;
         double D;
         double Xp;
@@ -65,12 +65,12 @@ namespace PlotDitigizer
 
         private void initialize()
         {
-            Form1_Initialize();
+            PlotDigitizerForm_Initialize();
             zoomWindow.Show();
             zoomWindow.TopMost = true;
         }
 
-        private void Form1_Initialize()
+        private void PlotDigitizerForm_Initialize()
         {
             // Initialize the table layout
             clickNo_ = 0;
@@ -618,13 +618,13 @@ namespace PlotDitigizer
         {
             try
             {
-                Image[] previousImages = { originalForm1Image, pictureBox.Image };
-                originalForm1Image = Image.FromFile(imageFile);
+                Image[] previousImages = { originalImage, pictureBox.Image };
+                originalImage = Image.FromFile(imageFile);
                 // Image.FromFile keeps the file open for as long as the image lives. The picture
-                // box and the magnifier get clones, and originalForm1Image stays unmarked as the
+                // box and the magnifier get clones, and originalImage stays unmarked as the
                 // base for drawMarkers. The previous image and its clones are released.
-                pictureBox.Image = (Image)originalForm1Image.Clone();
-                zoomWindow.originalImage = (Image)originalForm1Image.Clone();
+                pictureBox.Image = (Image)originalImage.Clone();
+                zoomWindow.originalImage = (Image)originalImage.Clone();
                 foreach (Image previousImage in previousImages)
                     previousImage?.Dispose();
                 currentImageFileName = imageFile;
@@ -864,7 +864,7 @@ namespace PlotDitigizer
                     }
                     dataGridView.Columns[0].HeaderText = fin.ReadString(); 
                     dataGridView.Columns[1].HeaderText = fin.ReadString();
-                    // drawMarkers needs originalForm1Image, which exists only because openImage
+                    // drawMarkers needs originalImage, which exists only because openImage
                     // has already run above.
                     drawMarkers();
                     fin.Close();
@@ -1066,9 +1066,9 @@ namespace PlotDitigizer
             // Markers are drawn on a clone of the untouched original image, so turning markers off
             // or changing their colour leaves no earlier marks behind. The last call's copy is
             // released as it is replaced.
-            originalForm1ImageCopy?.Dispose();
-            originalForm1ImageCopy = (Image)originalForm1Image.Clone();
-            grMarker = Graphics.FromImage(originalForm1ImageCopy);
+            originalImageCopy?.Dispose();
+            originalImageCopy = (Image)originalImage.Clone();
+            grMarker = Graphics.FromImage(originalImageCopy);
             //Draw calibration markers on image
             if (showCalibrationMarkers == true)
             {
@@ -1108,9 +1108,9 @@ namespace PlotDitigizer
             }
             grMarker.Dispose();
             // The picture box and the magnifier each get their own clone, so later drawing on
-            // originalForm1ImageCopy does not reach them. The images they replace are released.
+            // originalImageCopy does not reach them. The images they replace are released.
             Image replacedImage = pictureBox.Image;
-            pictureBox.Image = (Image)originalForm1ImageCopy.Clone();
+            pictureBox.Image = (Image)originalImageCopy.Clone();
             zoomWindow.originalImage = (Image)pictureBox.Image.Clone();
             replacedImage.Dispose();
             zoomWindow.copyToZoom();
