@@ -7,10 +7,10 @@ namespace PlotDitigizer
         /// </summary>
         private System.ComponentModel.IContainer components;
 
-        public System.Windows.Forms.ToolStripMenuItem senderShowCalibrationMarker
+        public System.Windows.Forms.ToolStripMenuItem showCalibrationMarkersMenuItem
         {
-            get { return senderShowCalibrationMarker_; }
-            set { senderShowCalibrationMarker_ = value; }
+            get { return showCalibrationMarkersMenuItem_; }
+            set { showCalibrationMarkersMenuItem_ = value; }
         }
 
         public int CalClicks
@@ -146,7 +146,7 @@ namespace PlotDitigizer
         private bool logX_;
         private bool logY_;
 
-        System.Windows.Forms.ToolStripMenuItem senderShowCalibrationMarker_;
+        System.Windows.Forms.ToolStripMenuItem showCalibrationMarkersMenuItem_;
         System.Windows.Forms.DataGridView cancelCalibrateGrid = new System.Windows.Forms.DataGridView();
 
         /// <summary>

@@ -114,8 +114,8 @@ namespace PlotDitigizer
 
             // The marker menu item is clicked twice, so it ends in its original state and the
             // markers redraw with the new grid.
-            senderShowCalibrationMarker.PerformClick();
-            senderShowCalibrationMarker.PerformClick();
+            showCalibrationMarkersMenuItem.PerformClick();
+            showCalibrationMarkersMenuItem.PerformClick();
         }
 
         void clearGridButton_Click(object sender, EventArgs e)
@@ -145,8 +145,8 @@ namespace PlotDitigizer
                 CalClicks_ = oldCalClicks_;
 
             Visible = false;
-            senderShowCalibrationMarker.PerformClick();
-            senderShowCalibrationMarker.PerformClick();
+            showCalibrationMarkersMenuItem.PerformClick();
+            showCalibrationMarkersMenuItem.PerformClick();
         }
 
         /// <summary>

@@ -122,7 +122,7 @@ namespace PlotDitigizer
             magnification = 2;
             // The calibration form is given the marker menu item so it can work with the same
             // check state.
-            calibrateForm.senderShowCalibrationMarker = showCalibrationMarkersToolStripMenuItem;
+            calibrateForm.showCalibrationMarkersMenuItem = showCalibrationMarkersToolStripMenuItem;
             // Initialize strings to hold filenames
             currentImageFileName = string.Empty;
             currentProjectFileName = string.Empty;
