@@ -49,8 +49,8 @@ namespace PlotDitigizer
         private Rectangle src_;
         private Rectangle dest_;
 
-        private float XZoomFactor_;
-        private float YZoomFactor_;
+        private float halfSourceWidth_;
+        private float halfSourceHeight_;
 
         private int originalMouseX_;
         private int originalMouseY_;
@@ -78,14 +78,14 @@ namespace PlotDitigizer
                 // Half the box size in source pixels. Example: a 282-pixel-wide box at
                 // magnification 4 gives 35.25, truncated to 35, so a 70-pixel-wide source strip is
                 // stretched over 282 pixels.
-                XZoomFactor_ = (zoomPictureBox_.Width / 2f) / magnification_;
-                YZoomFactor_ = (zoomPictureBox_.Height / 2f) / magnification_;
+                halfSourceWidth_ = (zoomPictureBox_.Width / 2f) / magnification_;
+                halfSourceHeight_ = (zoomPictureBox_.Height / 2f) / magnification_;
 
                 // The source rectangle is centred on the mouse position, with the truncated
                 // half-sizes used so both halves are equal.
-                src_ = new Rectangle(originalMouseX_ - (int)XZoomFactor_,
-                    originalMouseY_ - (int)YZoomFactor_,
-                    ((int)XZoomFactor_) * 2, ((int)YZoomFactor_) * 2);
+                src_ = new Rectangle(originalMouseX_ - (int)halfSourceWidth_,
+                    originalMouseY_ - (int)halfSourceHeight_,
+                    ((int)halfSourceWidth_) * 2, ((int)halfSourceHeight_) * 2);
 
                 dest_ = new Rectangle(0, 0, zoomPictureBox_.Width,
                       zoomPictureBox_.Height);
