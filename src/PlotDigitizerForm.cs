@@ -434,30 +434,30 @@ namespace PlotDitigizer
         void imagePrintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
             e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
-            int PPwidth = pictureBox.Image.Width;
-            int PPheight = pictureBox.Image.Height;
+            int printWidth = pictureBox.Image.Width;
+            int printHeight = pictureBox.Image.Height;
             if (e.PageSettings.Landscape == false)
             {
-                if (PPwidth > e.MarginBounds.Width)
+                if (printWidth > e.MarginBounds.Width)
                 {
-                    PPwidth = e.MarginBounds.Width;
+                    printWidth = e.MarginBounds.Width;
                     // The image keeps its aspect ratio. For example, a 1200×800 image on a
                     // 650-wide margin area gives a scale of about 0.542 and prints at 650×433.
                     // Portrait mode limits only the width and landscape mode only the height.
-                    float scale = (float)PPwidth / pictureBox.Image.Width;
-                    PPheight = (int)(pictureBox.Image.Height * scale);
+                    float scale = (float)printWidth / pictureBox.Image.Width;
+                    printHeight = (int)(pictureBox.Image.Height * scale);
                 }
             }
             else
             {
-                if (PPheight > e.MarginBounds.Height)
+                if (printHeight > e.MarginBounds.Height)
                 {
-                    PPheight = e.MarginBounds.Height;
-                    float scale = (float)PPheight / pictureBox.Image.Height;
-                    PPwidth = (int)(pictureBox.Image.Width * scale);
+                    printHeight = e.MarginBounds.Height;
+                    float scale = (float)printHeight / pictureBox.Image.Height;
+                    printWidth = (int)(pictureBox.Image.Width * scale);
                 }
             }
-            e.Graphics.DrawImage(pictureBox.Image, e.MarginBounds.X, e.MarginBounds.Y, PPwidth, PPheight);
+            e.Graphics.DrawImage(pictureBox.Image, e.MarginBounds.X, e.MarginBounds.Y, printWidth, printHeight);
         }
 
         private void printImageToolStripMenuItem_Click(object sender, EventArgs e)
