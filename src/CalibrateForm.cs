@@ -24,8 +24,7 @@ namespace PlotDitigizer
 
             calibrateDataGridView_.RowCount = 3;
 
-            int i;
-            for (i = 1; i <= calibrateDataGridView_.RowCount; i++)
+            for (int i = 1; i <= calibrateDataGridView_.RowCount; i++)
             {
                 calibrateDataGridView_.Rows[i - 1].HeaderCell.Value = i.ToString();
             }
